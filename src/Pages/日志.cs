@@ -54,7 +54,7 @@ namespace ZeppLifeAutoUpdate.Pages
 
         private void btnBackToConsole_Click(object sender, EventArgs e)
         {
-            (frmMain.Ins as UIForm).SelectPage(1);
+            frmMain.Ins.SelectPage(1);
         }
 
         private void btnClearLog_Click(object sender, EventArgs e)
